@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Changes the Rotation in Z of an object to always match the window rotation
+/// (is only done once when enabled).
+/// </summary>
+public class Billboard : MonoBehaviour
+{
+	/// <summary>
+	/// Per the summary, the rotation is matched only once when enabled, even though this is Update.
+	/// </summary>
+	private void Update()
+	{
+	}
+}

@@ -1,0 +1,22 @@
+/// <summary>
+/// Achievement for purchasing a certain number of decoratinos.
+/// </summary>
+using System;
+
+/// <summary>
+/// Serializable so achievement progress can be saved with Unity serialization.
+/// </summary>
+[Serializable]
+public class BuyDeco : Achievement
+{
+	public BuyDeco(int _numDeco, int _reward, int _milestone, string _iconClassName)
+	{
+	}
+
+	/// <summary>
+	/// Overload that counts only the listed deco items and uses a localisation key for the type.
+	/// </summary>
+	public BuyDeco(int _numDeco, int _reward, int _milestone, string _iconClassName, DecoItem[] _countedItems, string _locaDecoType)
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+/// <summary>
+/// Achievement for healing n animals of a certain species.
+/// </summary>
+[Serializable]
+public class HealedAnimals : Achievement
+{
+	/// <summary>
+	/// Counts healed animals of one species.
+	/// </summary>
+	public HealedAnimals(AnimalType _animalType, int _numHealed, int _reward, int _milestone, string _iconClassName) 
+	{
+	}
+}

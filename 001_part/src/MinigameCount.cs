@@ -1,0 +1,15 @@
+using System;
+
+/// <summary>
+/// Achievement for playing a certain minigame n times.
+/// </summary>
+[Serializable]
+public class MinigameCount : Achievement
+{
+	/// <summary>
+	/// Counts plays of the listed minigame animations, grouped under one localisation type.
+	/// </summary>
+	public MinigameCount(int _count, int _reward, int _milestone, string _iconClassName, StrokeGameAni[] _gameTypes, string _locaType)
+	{
+	}
+}

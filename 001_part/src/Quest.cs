@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Quest component holding an id, display options and its QuestCondition components.
+/// </summary>
+public class Quest : MonoBehaviour
+{
+	// ingame quest id
+	public int id;
+	/// <summary>
+	/// When true, the quest runs without showing its text.
+	/// </summary>
+	public bool doNotShowText;
+
+	// localisation id
+	private string locaId;
+
+	/// <summary>
+	/// Private and not serialized, so it is not filled from the Inspector.
+	/// </summary>
+	private QuestCondition[] conditions;
+
+	public string movieName;
+	public string info;
+
+	public Quest(){}
+
+	public void Awake()
+	{	
+	}
+}
