@@ -11,5 +11,9 @@ public class Billboard : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
+		Vector3 angles = transform.eulerAngles;
+		angles.z = Camera.main.transform.eulerAngles.z;
+		transform.eulerAngles = angles;
+		enabled = false;
 	}
 }

@@ -10,6 +10,7 @@ public class BuyFloors : Achievement
 	/// Achievement counting bought floors, with a reward and milestone.
 	/// </summary>
 	public BuyFloors(int _numFloors, int _reward, int _milestone, string _iconClassName)
+		: base(_numFloors, _reward, _milestone, _iconClassName, "achievement_buyfloors", "BuyFloors")
 	{
 	}
 }

@@ -10,6 +10,7 @@ public class ClickedButton : Achievement
 	/// Counts clicks on a news UI button toward the milestone.
 	/// </summary>
 	public ClickedButton(NewsGUI.ButtonName _buttonName, int _reward, int _milestone, string _iconClassName)
+		: base(_milestone, _reward, _milestone, _iconClassName, "achievement_clicked_" + _buttonName, "ClickedButton_" + _buttonName)
 	{
 	}
 }

@@ -16,6 +16,8 @@ public class InAppShop : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
+		InAppBilling.Init();
+		lastOnline = Application.internetReachability != NetworkReachability.NotReachable;
 	}
 
 	/// <summary>
@@ -23,6 +25,7 @@ public class InAppShop : MonoBehaviour
 	/// </summary>
 	public static void OpenShop()
 	{
+		HospitalMovie.instance.ShowInAppShop();
 	}
 
 	/// <summary>
@@ -31,5 +34,10 @@ public class InAppShop : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
+		bool online = Application.internetReachability != NetworkReachability.NotReachable;
+		if (online == lastOnline)
+			return;
+		lastOnline = online;
+		HospitalMovie.instance.OnInternetChanged(online);
 	}
 }

@@ -27,5 +27,20 @@ public class Quest : MonoBehaviour
 
 	public void Awake()
 	{	
+		locaId = "quest_" + id;
+		conditions = GetComponents<QuestCondition>();
+	}
+
+	public string LocaId { get { return locaId; } }
+
+	/// <summary>
+	/// True when all its conditions hold; a quest not yet awake asks its components.
+	/// </summary>
+	public bool IsDone()
+	{
+		foreach (QuestCondition c in conditions ?? GetComponents<QuestCondition>())
+			if (!c.IsFulfilled())
+				return false;
+		return true;
 	}
 }

@@ -13,5 +13,18 @@ public class QuestCondition : MonoBehaviour
 	/// </summary>
 	private void OnEnable()
 	{
+		OnQuestStart();
+	}
+
+	/// <summary>
+	/// Takes the condition's starting point.
+	/// </summary>
+	protected virtual void OnQuestStart()
+	{
+	}
+
+	public virtual bool IsFulfilled()
+	{
+		return true;
 	}
 }

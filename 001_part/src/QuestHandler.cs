@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -26,6 +27,9 @@ public class QuestHandler : MonoBehaviour
 
 	public void Awake()
 	{
+		foreach (Quest quest in quests.Concat(hints))
+			quest.gameObject.SetActive(false);
+		SetQuestActive(PlayerPrefs.GetInt("activeQuest", quests[0].id));
 	}
 
 	/// <summary>
@@ -35,6 +39,16 @@ public class QuestHandler : MonoBehaviour
 	/// <param name="_id">the ID of the quest to activate</param>
 	public void SetQuestActive(int _id)
 	{
+		activeQuest = null;
+		foreach (Quest quest in quests)
+		{
+			bool active = activeQuest == null && quest.id >= _id;
+			if (active)
+				activeQuest = quest;
+			quest.gameObject.SetActive(active);
+		}
+		PlayerPrefs.SetInt("activeQuest", activeQuest != null ? activeQuest.id : _id);
+		SetUiVisible(true);
 	}
 
 	/// <summary>
@@ -50,9 +64,31 @@ public class QuestHandler : MonoBehaviour
 			// Throws if activeQuest is null while skipCurrentQuest is set.
 			activeQuest.gameObject.SetActive(false);
 		}
+		if (activeQuest != null && (!activeQuest.gameObject.activeSelf || activeQuest.IsDone()))
+		{
+			int next = System.Array.IndexOf(quests, activeQuest) + 1;
+			SetQuestActive(next < quests.Length ? quests[next].id : activeQuest.id + 1);
+		}
+		foreach (Quest hint in hints)
+			if (hint.gameObject.activeSelf && !hint.IsDone())
+			{
+				hint.gameObject.SetActive(false);
+				hintActive = false;
+			}
+		Quest shown = hintActive || questShownInUi >= 0 ? null : hints.FirstOrDefault(h => h.IsDone());
+		if (shown != null && HospitalMovie.instance != null)
+		{
+			shown.gameObject.SetActive(true);
+			hintActive = true;
+			HospitalMovie.instance.SetTutorialText(shown.LocaId, shown.movieName);
+		}
 	}
 
 	public void SetUiVisible(bool _visible)
 	{	
+		bool show = _visible && activeQuest != null && !activeQuest.doNotShowText && HospitalMovie.instance != null;
+		questShownInUi = show ? activeQuest.id : -1;
+		if (HospitalMovie.instance != null)
+			HospitalMovie.instance.SetTutorialText(show ? activeQuest.LocaId : "", show ? activeQuest.movieName : "");
 	}
 }

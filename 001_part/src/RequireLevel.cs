@@ -19,4 +19,17 @@ public class RequireLevel : QuestCondition
 	/// itself.
 	/// </summary>
 	public RequireLevel(){}
+
+	private int startLevel;
+
+	protected override void OnQuestStart()
+	{
+		startLevel = PlayerPrefs.GetInt("level", 1);
+	}
+
+	public override bool IsFulfilled()
+	{
+		int current = PlayerPrefs.GetInt("level", 1);
+		return requireExactLevel ? current == level && startLevel != level : current >= level;
+	}
 }

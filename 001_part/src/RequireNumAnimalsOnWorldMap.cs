@@ -16,4 +16,9 @@ public class RequireNumAnimalsOnWorldMap : QuestCondition
 	/// Parameterless constructor kept empty; Unity creates this component itself.
 	/// </summary>
 	public RequireNumAnimalsOnWorldMap(){}
+
+	public override bool IsFulfilled()
+	{
+		return FindObjectsOfType<WorldAnimal>().Length >= numAnimals;
+	}
 }

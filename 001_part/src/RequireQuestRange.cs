@@ -14,4 +14,11 @@ public class RequireQuestRange : QuestCondition
 	/// Parameterless constructor kept empty; Unity creates this component itself.
 	/// </summary>
 	public  RequireQuestRange(){}
+
+	public override bool IsFulfilled()
+	{
+		int quest = PlayerPrefs.GetInt("activeQuest");
+		int day = PlayerPrefs.GetInt("daysPlayed");
+		return quest >= showFromQuestId && quest <= showUntilQuestId && day >= startDay && day <= endDay;
+	}
 }

@@ -9,4 +9,16 @@ public class RewardsCollected : QuestCondition
 	/// Parameterless constructor kept empty; Unity creates this component itself.
 	/// </summary>
 	public RewardsCollected(){}
+
+	private int startCount;
+
+	protected override void OnQuestStart()
+	{
+		startCount = PlayerPrefs.GetInt("RewardsCollected");
+	}
+
+	public override bool IsFulfilled()
+	{
+		return PlayerPrefs.GetInt("RewardsCollected") > startCount;
+	}
 }

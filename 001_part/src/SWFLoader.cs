@@ -8,5 +8,7 @@ public class SWFLoader : MonoBehaviour
 {
 	private void Update()
 	{
+		if (HospitalMovie.instance == null && ScaleformMovie.loaded.Count == 0)
+			ScaleformMovie.Load<HospitalMovie>("hospital.swf");
 	}
 }

@@ -10,6 +10,9 @@ public class ScaleformLevel : Level
 
 	protected override void Start()
 	{
+		base.Start();
+		if (HospitalMovie.instance != null)
+			OnSwfReady();
 	}
 
 	/// <summary>
@@ -19,9 +22,11 @@ public class ScaleformLevel : Level
 	protected virtual void OnSwfReady()
 	{		
 		AchievementManager.OnLevelLoaded();
+		HospitalMovie.instance.OnLevelLoaded(levelType);
 	}
 
 	protected void OnLeaveLevel()
 	{
+		HospitalMovie.instance.OnLoadingLevel();
 	}
 }

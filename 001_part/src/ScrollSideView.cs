@@ -7,4 +7,16 @@ public class ScrollSideView : QuestCondition
 	/// </summary>
 	public float scrollDistance;
 	public ScrollSideView(){}
+
+	private Vector3 startPosition;
+
+	protected override void OnQuestStart()
+	{
+		startPosition = Camera.main.transform.position;
+	}
+
+	public override bool IsFulfilled()
+	{
+		return (Camera.main.transform.position - startPosition).magnitude >= scrollDistance;
+	}
 }

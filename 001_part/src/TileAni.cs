@@ -13,5 +13,8 @@ public class TileAni : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
+		Material material = GetComponent<Renderer>().material;
+		material.mainTextureScale = new Vector2(tiles, material.mainTextureScale.y);
+		material.mainTextureOffset = new Vector2(material.mainTextureOffset.x - speed * Time.deltaTime, material.mainTextureOffset.y);
 	}
 }

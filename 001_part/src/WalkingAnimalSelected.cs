@@ -19,5 +19,17 @@ public class WalkingAnimalSelected : QuestCondition
 	/// </summary>
 	public static void OnAnimalClicked()
 	{
+		foreach (WalkingAnimalSelected condition in FindObjectsOfType<WalkingAnimalSelected>())
+			condition.completed = true;
+	}
+
+	protected override void OnQuestStart()
+	{
+		completed = false;
+	}
+
+	public override bool IsFulfilled()
+	{
+		return completed;
 	}
 }

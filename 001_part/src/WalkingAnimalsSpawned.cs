@@ -9,4 +9,9 @@ public class WalkingAnimalsSpawned : QuestCondition
 	/// Parameterless constructor kept empty; Unity creates this component itself.
 	/// </summary>
 	public WalkingAnimalsSpawned(){}
+
+	public override bool IsFulfilled()
+	{
+		return AnimalData.animals.Exists(a => a.movementState == MovementState.WaitingAtEntrance);
+	}
 }

@@ -24,10 +24,22 @@ public class WorldAnimal : Animal
 	protected override void Awake()
 	{
 		base.Awake();
+		anim = GetComponent<Animation>();
 	}
 
 	public void OnUserClick()
 	{
+		if (isShopAnimal)
+		{
+			InAppShop.OpenShop();
+			return;
+		}
+		anim.Play(collectAni);
+		AudioSource.PlayClipAtPoint(selectSound, transform.position);
+		WalkingAnimalSelected.OnAnimalClicked();
+		new AnimalData(animalType);
+		FindObjectOfType<WorldMap>().RemoveAnimal(this);
+		Destroy(gameObject);
 	}
 
 	/// <summary>
@@ -37,5 +49,11 @@ public class WorldAnimal : Animal
 	/// <param name="_alpha">The alpha.</param>
 	private void SetAlpha(float _alpha)
 	{
+		foreach (Renderer r in GetComponentsInChildren<Renderer>())
+		{
+			Color color = r.material.color;
+			color.a = _alpha;
+			r.material.color = color;
+		}
 	}
 }

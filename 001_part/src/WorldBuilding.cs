@@ -25,10 +25,29 @@ public class WorldBuilding : MonoBehaviour
 
 	public void Init()
 	{
+		floorCount = HospitalMovie.OwnedFloors(continent).Count;
+		Stack(basePrefab, 0);
+		for (int i = 1; i <= floorCount; i++)
+			Stack(floorPrefab, i);
+		roof = Stack(roofPrefab, floorCount + 1);
+		houseColl.size = new Vector3(houseColl.size.x, floorHeight * (floorCount + 2), houseColl.size.z);
+		houseColl.center = new Vector3(houseColl.center.x, houseColl.size.y / 2, houseColl.center.z);
+	}
+
+	/// <summary>
+	/// Places a piece of the building at the given storey.
+	/// </summary>
+	private Transform Stack(Transform _prefab, int _storey)
+	{
+		Transform piece = Instantiate(_prefab, transform.position + Vector3.up * floorHeight * _storey, Quaternion.identity);
+		piece.SetParent(transform);
+		return piece;
 	}
 
 	public void OnUserClick()
 	{
+		PlayerPrefs.SetInt("continent", (int)continent);
+		FindObjectOfType<WorldMap>().OnWorldBuildingClicked();
 	}
 
 

@@ -12,10 +12,12 @@ public class WorldMapScrollHelper : FingerHelper
 
 	private void Awake()
 	{
+		wm = FindObjectOfType<WorldMap>();
 	}
 
 	private void Update()
 	{
+		ReadFinger();
 	}
 
 	/// <summary>
@@ -23,5 +25,6 @@ public class WorldMapScrollHelper : FingerHelper
 	/// </summary>
 	protected override void OnFingerMove(int _fingerIndex, Vector2 _position, Vector2 _delta)
 	{
+		wm.OnFingerMove(_fingerIndex, _position, _delta);
 	}
 }
