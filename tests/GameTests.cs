@@ -136,7 +136,7 @@ public class WorldMapTests
 	}
 
 	[Fact]
-	public void BillboardMatchesTheCameraOnceAndTilesScrollLeft()
+	public void BillboardMatchesTheCameraOnceEachTimeItIsEnabled()
 	{
 		Game.Start();
 		Billboard sign = Object.FindObjectOfType<Billboard>();
@@ -145,9 +145,15 @@ public class WorldMapTests
 		sign.enabled = true;
 		Game.Run("frames 1");
 		Assert.Equal(15f, sign.transform.eulerAngles.z);
+	}
+
+	[Fact]
+	public void TilesScrollLeftBySpeedPerSecond()
+	{
+		Game.Start();
 		Material clouds = Object.FindObjectOfType<TileAni>().GetComponent<Renderer>().material;
 		Assert.Equal(4f, clouds.mainTextureScale.x);
-		Assert.Equal(-0.5f * 4 / 30, clouds.mainTextureOffset.x, 4);
+		Assert.Equal(-0.5f * 3 / 30, clouds.mainTextureOffset.x, 4);
 	}
 }
 
