@@ -82,7 +82,7 @@ public static class Host
 	/// <summary>
 	/// One frame; then a SWF loaded during it registers, as the Flash player does.
 	/// </summary>
-	public static void Frame()
+	private static void Frame()
 	{
 		MonoBehaviour.RunFrame(1 / 30f);
 		foreach (HospitalMovie movie in ScaleformMovie.loaded.ToArray())

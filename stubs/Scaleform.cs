@@ -31,7 +31,6 @@ namespace Scaleform
 			elements[_index] = _obj;
 		}
 
-		public object GetElement(int _index) { return elements[_index]; }
 		public void ClearElements() { elements.Clear(); }
 		public int GetArraySize() { return elements.Count; }
 	}
