@@ -167,12 +167,11 @@ public class WorldMap : DebugUILevel
 
 	private void AddAnimalsFromQueue()
 	{
-		WorldAnimal[] templates = GetComponentsInChildren<WorldAnimal>(true);
 		foreach (AnimalType type in animalQueue)
 		{
 			WorldBuilding building = buildings[UnityEngine.Random.Range(0, buildings.Length)];
 			Transform spawn = building.spawnPositions[UnityEngine.Random.Range(0, building.spawnPositions.Length)];
-			WorldAnimal template = Array.Find(templates, a => !a.gameObject.activeSelf && a.GetComponent<AnimalTypeConnection>().animalType == type);
+			WorldAnimal template = Array.Find(GetComponentsInChildren<WorldAnimal>(true), a => !a.gameObject.activeSelf && a.GetComponent<AnimalTypeConnection>().animalType == type);
 			animals.Add(Instantiate(template, spawn.position, Quaternion.identity));
 			CheckInApp(type);
 		}
