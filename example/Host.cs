@@ -50,8 +50,11 @@ public static class Host
 				break;
 			case "show":
 				foreach (GameObject g in GameObject.all.Where(g => g.name.StartsWith(w[1])))
+				{
+					Material material = g.GetComponent<Renderer>()?.material;
 					Console.WriteLine(g.name + " active=" + g.activeInHierarchy + " position=" + g.transform.position + " rotation=" + g.transform.eulerAngles
-						+ (g.GetComponent<Renderer>() != null ? " textureOffset=" + g.GetComponent<Renderer>().material.mainTextureOffset + " alpha=" + g.GetComponent<Renderer>().material.color.a : ""));
+						+ (material != null ? " textureOffset=" + material.mainTextureOffset + " alpha=" + material.color.a : ""));
+				}
 				break;
 		}
 	}
