@@ -119,6 +119,14 @@ namespace UnityEngine
 			transform = AddComponent<Transform>();
 		}
 
+		/// <summary>
+		/// The first live, active object of that name.
+		/// </summary>
+		public static GameObject Find(string _name)
+		{
+			return all.FirstOrDefault(g => g.name == _name && g.activeInHierarchy);
+		}
+
 		public bool activeInHierarchy { get { return activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 

@@ -57,6 +57,8 @@ public class WorldMapTests
 		MonoBehaviour.RunFrame(0.5f);
 		Assert.Equal(0f, source.volume);
 		Assert.False(source.isPlaying);
+		new GameObject("Music").AddComponent<MusicTheme>();
+		Assert.Single(GameObject.all, g => g.name == "advs_music_Theme");
 	}
 
 	[Fact]

@@ -16,6 +16,10 @@ public class MusicTheme : MonoBehaviour
 
     void Awake()
     {
+        // A scene loaded again takes over the music object it left, so only one keeps playing.
+        musicObject = GameObject.Find("advs_music_Theme");
+        if (musicObject != null)
+            return;
         musicObject = new GameObject("advs_music_Theme");
         // Keeps the music object across scene loads, so playback continues after this scene
         // unloads.
