@@ -24,32 +24,32 @@ public static class Host
 	/// </summary>
 	public static void Run(string _line)
 	{
-		string[] w = _line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-		float[] n = w.Skip(1).Select(s => float.TryParse(s, out float f) ? f : 0).ToArray();
-		switch (w.FirstOrDefault())
+		string[] words = _line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		float[] numbers = words.Skip(1).Select(s => float.TryParse(s, out float f) ? f : 0).ToArray();
+		switch (words.FirstOrDefault())
 		{
 			case "frames":
-				for (int i = 0; i < n[0]; i++)
+				for (int i = 0; i < numbers[0]; i++)
 					Frame();
 				break;
 			case "click":
-				Press(n[0], n[1], true);
-				Press(n[0], n[1], false);
+				Press(numbers[0], numbers[1], true);
+				Press(numbers[0], numbers[1], false);
 				break;
 			case "drag":
-				Press(n[0], n[1], true);
-				Press(n[2], n[3], false);
+				Press(numbers[0], numbers[1], true);
+				Press(numbers[2], numbers[3], false);
 				break;
 			case "online":
-				Application.internetReachability = w[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+				Application.internetReachability = words[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
 				Frame();
 				break;
 			case "flash":
-				MethodInfo m = typeof(HospitalMovie).GetMethods().First(i => i.Name == w[1] && i.GetParameters().Length == w.Length - 2);
-				m.Invoke(HospitalMovie.instance, m.GetParameters().Select((p, i) => Convert(w[i + 2], p.ParameterType)).ToArray());
+				MethodInfo method = typeof(HospitalMovie).GetMethods().First(candidate => candidate.Name == words[1] && candidate.GetParameters().Length == words.Length - 2);
+				method.Invoke(HospitalMovie.instance, method.GetParameters().Select((p, i) => Convert(words[i + 2], p.ParameterType)).ToArray());
 				break;
 			case "show":
-				foreach (GameObject g in GameObject.all.Where(g => g.name.StartsWith(w[1])))
+				foreach (GameObject g in GameObject.all.Where(g => g.name.StartsWith(words[1])))
 				{
 					Material material = g.GetComponent<Renderer>()?.material;
 					Console.WriteLine(g.name + " active=" + g.activeInHierarchy + " position=" + g.transform.position + " rotation=" + g.transform.eulerAngles
