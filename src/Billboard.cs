@@ -7,7 +7,7 @@ using UnityEngine;
 public class Billboard : MonoBehaviour
 {
 	/// <summary>
-	/// Per the summary, the rotation is matched only once when enabled, even though this is Update.
+	/// The rotation is matched only once when enabled, even though this is Update.
 	/// </summary>
 	private void Update()
 	{

@@ -1,9 +1,7 @@
-/// <summary>
-/// Achievement for purchasing a certain number of decoratinos.
-/// </summary>
 using System;
 
 /// <summary>
+/// Achievement for purchasing a certain number of decoratinos.
 /// Serializable so achievement progress can be saved with Unity serialization.
 /// </summary>
 [Serializable]

@@ -3,7 +3,7 @@ using UnityEngine;
 public class TileAni : MonoBehaviour
 {
 	/// <summary>
-	/// Scroll speed; per the summary the tiles move to the left.
+	/// Scroll speed; the tiles move to the left.
 	/// </summary>
 	public float speed;
 	public float tiles;
